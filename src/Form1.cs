@@ -2948,7 +2948,15 @@ Do you want to open it?";
                                               MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (dr == DialogResult.OK)
             {
-                System.Diagnostics.Process.Start(strDisplayUrl);
+                // Mono's shell execute does not hand an address on to xdg-open, so Unix starts it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start("xdg-open", strDisplayUrl);
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(strDisplayUrl);
+                }
             }
         }
 
