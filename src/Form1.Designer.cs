@@ -1483,7 +1483,7 @@ namespace SocketClient
             this.lblRemote2Local.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lblRemote2Local.Location = new System.Drawing.Point(148, 27);
             this.lblRemote2Local.Name = "lblRemote2Local";
-            this.lblRemote2Local.Size = new System.Drawing.Size(92, 10);
+            this.lblRemote2Local.Size = new System.Drawing.Size(92, 15);
             this.lblRemote2Local.TabIndex = 14;
             this.lblRemote2Local.Text = "< - - X - - -";
             this.lblRemote2Local.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1494,7 +1494,7 @@ namespace SocketClient
             this.lblLocal2Remote.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lblLocal2Remote.Location = new System.Drawing.Point(148, 13);
             this.lblLocal2Remote.Name = "lblLocal2Remote";
-            this.lblLocal2Remote.Size = new System.Drawing.Size(92, 10);
+            this.lblLocal2Remote.Size = new System.Drawing.Size(92, 15);
             this.lblLocal2Remote.TabIndex = 14;
             this.lblLocal2Remote.Text = "- - - X - - >";
             this.lblLocal2Remote.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -98,7 +98,7 @@ namespace SocketClient
         private const string CONST_STR_LINK_DETECT_LOST = "###";
         private System.Timers.Timer timerHeartBeat;
         /// <summary>
-        /// Written by the receive thread and read by the heartbeat timer thread.
+        /// Written when a read is handled and read by the heartbeat tick, both on the UI thread.
         /// </summary>
         private int iReceiveLinkStrMs = 0;                                      // Each Rx #/### and update the timestamp, max suspend 5s.
 
@@ -302,8 +302,8 @@ namespace SocketClient
         /// </summary>
         private void InitializeForm()
         {
-            // Lets thdRx, thdTx and the heartbeat timer thread set control properties directly.
-            // With the check on, those writes throw InvalidOperationException.
+            // Lets thdTx set control properties directly; with the check on, its writes throw
+            // InvalidOperationException. thdRx and the heartbeat timer run their work on the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             // Device connect
@@ -661,6 +661,8 @@ namespace SocketClient
 
             // define timer response function
             timerHeartBeat.Elapsed += new ElapsedEventHandler(pvfTimeOut);
+            // Raised on the form's thread, since Mono's text controls are not safe to write from two.
+            timerHeartBeat.SynchronizingObject = this;
             // Repeats the 1000 ms tick until StartOrStopTimer stops it.
             timerHeartBeat.AutoReset = true;     // repeat
         }
@@ -689,7 +691,7 @@ namespace SocketClient
         }
 
         /// <summary>
-        /// Heartbeat tick, every 1000 ms on a System.Timers.Timer thread while connected with link
+        /// Heartbeat tick, every 1000 ms on the UI thread while connected with link
         /// detection on. Silence of more than 1000 × 5 = 5000 ms since the last "#"/"###" forces
         /// LOCAL_FAIL. In that state "###" goes out; in the two normal-side states "#" goes out, so
         /// each side tells the other whether it still hears it.
@@ -1033,9 +1035,8 @@ namespace SocketClient
         #region ---- Other Event ----
         /// <summary>
         /// Runs on thdRx for the whole connection. On each pass it picks the socket or the serial
-        /// port from rdbIpV4, updates the link state from "#"/"###", echoes text to rtbRx, and
-        /// decodes replies and events into the form's boxes. It writes controls directly, which
-        /// works only because InitializeForm turns cross-thread checks off.
+        /// port from rdbIpV4, then hands each read to the UI thread, which updates the link state
+        /// from "#"/"###", echoes text to rtbRx, and decodes replies and events into the form's boxes.
         /// </summary>
         private void rtbRxReceiveData()
         {
@@ -1081,255 +1082,260 @@ namespace SocketClient
                         continue;           // nothing received, back to while continue.
                     }
 
-                    //将接收到的字节数组解析为字符串
-                    strRx = Encoding.ASCII.GetString(baCommandRx);
-                    // The whole 1024-byte buffer is decoded, so bytes left from an earlier, longer
-                    // read are cut off here.
-                    strRx = strRx.Substring(0, iCommandLength);
-
-                    // deal with the display of the return string: link detect string
-                    if (false == cbxStopLinkDetect.Checked)
+                    // Mono's text controls are not safe to write from two threads at once, so
+                    // the UI thread handles each read.
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        // 1. CONST_STR_LINK_DETECT_LOST = "###"
-                        strRxLinkDetectString = strRx.Replace(CONST_STR_LINK_DETECT_LOST, CONST_STR_LINK_DETECT_NO);
-                        // Each "###" removed shortens the text by 3, so the length difference
-                        // divided by 3 is the count. For example, "ab###c#" (7 chars) becomes
-                        // "abc#" (4), which gives 1. "###" is removed before "#" so that a lost
-                        // marker is not counted as three normal ones.
-                        iLinkDetectStrNumber = (strRx.Length - strRxLinkDetectString.Length) / CONST_STR_LINK_DETECT_LOST.Length;
-                        if (iLinkDetectStrNumber > 0)
-                        {
-                            // A "###" means the device is not hearing our heartbeat. The outgoing
-                            // arrow turns red and the incoming one stays normal. If the same read
-                            // also holds a "#", the block below moves the state on to normal.
-                            uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_REMOTE_FAIL;
-                            vsetLinkState(uiCurFsmLinkDetect);
-                            iReceiveLinkStrMs = Environment.TickCount;                                          // react Link to refresh TickCount;
-                        }
+                        //将接收到的字节数组解析为字符串
+                        strRx = Encoding.ASCII.GetString(baCommandRx);
+                        // The whole 1024-byte buffer is decoded, so bytes left from an earlier, longer
+                        // read are cut off here.
+                        strRx = strRx.Substring(0, iCommandLength);
 
-                        // 2. CONST_STR_LINK_DETECT_NOMAL = "#"
-                        strRxLinkDetectNomal = strRxLinkDetectString.Replace(CONST_STR_LINK_DETECT_NOMAL, CONST_STR_LINK_DETECT_NO);
-                        // Same count for "#", taken on text that no longer holds any "###": "abc#"
-                        // (4) becomes "abc" (3), which gives 1. Any "#" restores the normal state
-                        // and refreshes the timestamp the heartbeat timer checks.
-                        iLinkDetectNomalNumber = (strRxLinkDetectString.Length - strRxLinkDetectNomal.Length) / CONST_STR_LINK_DETECT_NOMAL.Length;
-                        if (iLinkDetectNomalNumber > 0)
+                        // deal with the display of the return string: link detect string
+                        if (false == cbxStopLinkDetect.Checked)
                         {
-                            if (uiCurFsmLinkDetect != CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL)
+                            // 1. CONST_STR_LINK_DETECT_LOST = "###"
+                            strRxLinkDetectString = strRx.Replace(CONST_STR_LINK_DETECT_LOST, CONST_STR_LINK_DETECT_NO);
+                            // Each "###" removed shortens the text by 3, so the length difference
+                            // divided by 3 is the count. For example, "ab###c#" (7 chars) becomes
+                            // "abc#" (4), which gives 1. "###" is removed before "#" so that a lost
+                            // marker is not counted as three normal ones.
+                            iLinkDetectStrNumber = (strRx.Length - strRxLinkDetectString.Length) / CONST_STR_LINK_DETECT_LOST.Length;
+                            if (iLinkDetectStrNumber > 0)
                             {
-                                uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL;
+                                // A "###" means the device is not hearing our heartbeat. The outgoing
+                                // arrow turns red and the incoming one stays normal. If the same read
+                                // also holds a "#", the block below moves the state on to normal.
+                                uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_REMOTE_FAIL;
                                 vsetLinkState(uiCurFsmLinkDetect);
+                                iReceiveLinkStrMs = Environment.TickCount;                                          // react Link to refresh TickCount;
                             }
-                            iReceiveLinkStrMs = Environment.TickCount;                                         // react Link to refresh TickCount;
-                        }
-                    }
-                    else
-                    {
-                        // With link detection off nothing is stripped, so "#" and "###" reach the
-                        // display and the parser as ordinary text.
-                        strRxLinkDetectNomal = strRx;
-                    }
 
-                    // 3. other string
-                    if (false == chbRxShowLinkStr.Checked)
-                    {
-                        // The display drops link bytes unless Show Link Str is checked. Either
-                        // way, the parser below sees only the stripped text.
-                        if (strRxLinkDetectNomal != "")
-                        {
-                            rtbRx.Text += strRxLinkDetectNomal;
-                            rtbRx.Focus();                                                  //设备关注
-                            rtbRx.SelectionStart = rtbRx.Text.Length;                       //设置光标的位置到文本尾
-                            rtbRx.ScrollToCaret();                                          //滚动到光标处
-                        }
-                    }
-                    else
-                    {
-                        if (strRx != "")
-                        {
-                            rtbRx.Text += strRx;
-                            rtbRx.Focus();                                                  //设备关注
-                            rtbRx.SelectionStart = rtbRx.Text.Length;                       //设置光标的位置到文本尾
-                            rtbRx.ScrollToCaret();                                          //滚动到光标处
-                        }
-                    }
-
-                    // only copy other string
-                    strAfterLinkDetect = strRxLinkDetectNomal;
-
-                    // 过滤非法字符
-                    strAfterLinkDetect = Regex.Replace(strAfterLinkDetect, @"[^\x21-\x7E]", "");
-
-                    // 完成新数据连接
-                    strRxCmdEvent += strAfterLinkDetect;
-
-                    // Only bytes 0x21-0x7E pass the filter above, so spaces, CR and LF are dropped
-                    // before frames are matched. New text is appended to strRxCmdEvent, and only
-                    // frames closed by ";" are taken out. A partial frame waits there for the next
-                    // read.
-                    while (true)
-                    {
-                        int iCtTailLoc = strRxCmdEvent.IndexOf(RO_STR_CT_COMP_TAIL);    // ";"
-                        if (iCtTailLoc < 0)
-                        {
-                            break;           // RxCmdEvent not as a command return to while continue.
-                        }
-
-                        // get command
-                        strRxCmdData = strRxCmdEvent.Substring(0, iCtTailLoc);
-                        // Drop the frame and its ";" so the next pass starts on the following
-                        // frame. Text after the last ";" stays buffered.
-                        strRxCmdEvent = strRxCmdEvent.Remove(0, iCtTailLoc + 1);        // remove the "len.chars" to avoid add next time
-
-
-                        int i = 0;
-                        for (; i < CONST_INT_RETURN_INFO_NUM_TOTAL; i++)
-                        {
-                            // Case-sensitive prefix match on the first iNameLength characters, and
-                            // the first matching entry wins. A frame shorter than the name does
-                            // not match. Example: "TBSPEED=5,3" matches entry 7 and leaves "5,3".
-                            if (0 == String.Compare(strRxCmdData, 0, saReturnInfo[i].sName, 0, saReturnInfo[i].iNameLength, false))
+                            // 2. CONST_STR_LINK_DETECT_NOMAL = "#"
+                            strRxLinkDetectNomal = strRxLinkDetectString.Replace(CONST_STR_LINK_DETECT_NOMAL, CONST_STR_LINK_DETECT_NO);
+                            // Same count for "#", taken on text that no longer holds any "###": "abc#"
+                            // (4) becomes "abc" (3), which gives 1. Any "#" restores the normal state
+                            // and refreshes the timestamp the heartbeat timer checks.
+                            iLinkDetectNomalNumber = (strRxLinkDetectString.Length - strRxLinkDetectNomal.Length) / CONST_STR_LINK_DETECT_NOMAL.Length;
+                            if (iLinkDetectNomalNumber > 0)
                             {
-                                // remove return info name length
-                                strRxCmdData = strRxCmdData.Remove(0, saReturnInfo[i].iNameLength);
-                                break;
+                                if (uiCurFsmLinkDetect != CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL)
+                                {
+                                    uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL;
+                                    vsetLinkState(uiCurFsmLinkDetect);
+                                }
+                                iReceiveLinkStrMs = Environment.TickCount;                                         // react Link to refresh TickCount;
                             }
                         }
-
-                        // A frame that matches no name is dropped here; it has already been shown
-                        // in rtbRx.
-                        if (i >= CONST_INT_RETURN_INFO_NUM_TOTAL)
-                        {
-                            continue;                   // unknown return info, back to while continue.
-                        }
-
-                        // deal with the command of fixed number of return parameter
-                        // save return parameter
-                        string[] sapReturnPara = strRxCmdData.Split(new string[] { RO_STR_CT_COMP_PARA_DIV }, StringSplitOptions.None);
-
-                        strRxCmdData = "";                                                  // remove used
-
-                        // 1. Any length return info
-                        if (0 == saReturnInfo[i].iReturnParaLength)
-                        {
-                            switch (i)
-                            {
-                                case CONST_INT_RETURN_INFO_NUM_OK:                              // "CR+OK" -------- OK
-                                    vCntAccumulation(tbxCmdOkCnt);
-                                    break;
-                                case CONST_INT_RETURN_INFO_NUM_EVENT_PAUSE:                     // "CR+EVENT=PAUSE" ---EVENT
-                                    vCntAccumulation(tbxEventPauseCnt);
-                                    break;
-                                case CONST_INT_RETURN_INFO_NUM_EVENT_END:                       // "CR+EVENT=END"
-                                    vCntAccumulation(tbxEventEndCnt);
-
-                                    // if auto resend Cmd, need critical wait here
-                                    if (cbxTxSend.Checked)
-                                    {                     // Auto test is running
-
-                                        if (cbxAuto.Checked)
-                                        {                 // Cmd physically send    
-                                            // The TX thread waits on this flag only while Send
-                                            // runs with Auto and RlatEventEnd checked. The
-                                            // timestamp lets it count the minimum gap from the end
-                                            // event itself rather than from when it noticed the
-                                            // flag.
-                                            if (cbxRelationEventEnd.Checked)
-                                            {             // RelationEvenetEnd
-                                                iReceivedEventEndMs = Environment.TickCount;      // RX Thread operate   
-                                                bFlagReceivedEventEnd = true;                     // RX thread lift flag
-                                            }
-                                        }
-                                    }
-                                    break;
-                            }
-                        }
-                        // 2. fixed return info
                         else
                         {
-                            // Entries with a count of 0 skip any check; "CR+OK" leaves "", which
-                            // splits into one empty item and is still counted. Fixed-count replies
-                            // are used only when the item count matches exactly: "TBSPEED=5,3"
-                            // gives 2 items and fills both boxes, while "TBSPEED=5" is ignored.
-                            if (sapReturnPara.Length == saReturnInfo[i].iReturnParaLength)
+                            // With link detection off nothing is stripped, so "#" and "###" reach the
+                            // display and the parser as ordinary text.
+                            strRxLinkDetectNomal = strRx;
+                        }
+
+                        // 3. other string
+                        if (false == chbRxShowLinkStr.Checked)
+                        {
+                            // The display drops link bytes unless Show Link Str is checked. Either
+                            // way, the parser below sees only the stripped text.
+                            if (strRxLinkDetectNomal != "")
+                            {
+                                rtbRx.Text += strRxLinkDetectNomal;
+                                rtbRx.Focus();                                                  //设备关注
+                                rtbRx.SelectionStart = rtbRx.Text.Length;                       //设置光标的位置到文本尾
+                                rtbRx.ScrollToCaret();                                          //滚动到光标处
+                            }
+                        }
+                        else
+                        {
+                            if (strRx != "")
+                            {
+                                rtbRx.Text += strRx;
+                                rtbRx.Focus();                                                  //设备关注
+                                rtbRx.SelectionStart = rtbRx.Text.Length;                       //设置光标的位置到文本尾
+                                rtbRx.ScrollToCaret();                                          //滚动到光标处
+                            }
+                        }
+
+                        // only copy other string
+                        strAfterLinkDetect = strRxLinkDetectNomal;
+
+                        // 过滤非法字符
+                        strAfterLinkDetect = Regex.Replace(strAfterLinkDetect, @"[^\x21-\x7E]", "");
+
+                        // 完成新数据连接
+                        strRxCmdEvent += strAfterLinkDetect;
+
+                        // Only bytes 0x21-0x7E pass the filter above, so spaces, CR and LF are dropped
+                        // before frames are matched. New text is appended to strRxCmdEvent, and only
+                        // frames closed by ";" are taken out. A partial frame waits there for the next
+                        // read.
+                        while (true)
+                        {
+                            int iCtTailLoc = strRxCmdEvent.IndexOf(RO_STR_CT_COMP_TAIL);    // ";"
+                            if (iCtTailLoc < 0)
+                            {
+                                break;           // RxCmdEvent not as a command return to while continue.
+                            }
+
+                            // get command
+                            strRxCmdData = strRxCmdEvent.Substring(0, iCtTailLoc);
+                            // Drop the frame and its ";" so the next pass starts on the following
+                            // frame. Text after the last ";" stays buffered.
+                            strRxCmdEvent = strRxCmdEvent.Remove(0, iCtTailLoc + 1);        // remove the "len.chars" to avoid add next time
+
+
+                            int i = 0;
+                            for (; i < CONST_INT_RETURN_INFO_NUM_TOTAL; i++)
+                            {
+                                // Case-sensitive prefix match on the first iNameLength characters, and
+                                // the first matching entry wins. A frame shorter than the name does
+                                // not match. Example: "TBSPEED=5,3" matches entry 7 and leaves "5,3".
+                                if (0 == String.Compare(strRxCmdData, 0, saReturnInfo[i].sName, 0, saReturnInfo[i].iNameLength, false))
+                                {
+                                    // remove return info name length
+                                    strRxCmdData = strRxCmdData.Remove(0, saReturnInfo[i].iNameLength);
+                                    break;
+                                }
+                            }
+
+                            // A frame that matches no name is dropped here; it has already been shown
+                            // in rtbRx.
+                            if (i >= CONST_INT_RETURN_INFO_NUM_TOTAL)
+                            {
+                                continue;                   // unknown return info, back to while continue.
+                            }
+
+                            // deal with the command of fixed number of return parameter
+                            // save return parameter
+                            string[] sapReturnPara = strRxCmdData.Split(new string[] { RO_STR_CT_COMP_PARA_DIV }, StringSplitOptions.None);
+
+                            strRxCmdData = "";                                                  // remove used
+
+                            // 1. Any length return info
+                            if (0 == saReturnInfo[i].iReturnParaLength)
                             {
                                 switch (i)
                                 {
-                                    case CONST_INT_RETURN_INFO_NUM_ERR:             // "CR+ERR=Para1" --ERR
-                                        vCntAccumulation(tbxCmdErrCnt);
-                                        // CurErr keeps the last error code as text; the tbxCurErr
-                                        // tooltip lists the codes.
-                                        tbxCurErr.Text = sapReturnPara[0];
+                                    case CONST_INT_RETURN_INFO_NUM_OK:                              // "CR+OK" -------- OK
+                                        vCntAccumulation(tbxCmdOkCnt);
                                         break;
-                                    case CONST_INT_RETURN_INFO_NUM_PN:              // "PN=PN"            ---PN
-                                        tbxDeviceName.Text = sapReturnPara[0];
+                                    case CONST_INT_RETURN_INFO_NUM_EVENT_PAUSE:                     // "CR+EVENT=PAUSE" ---EVENT
+                                        vCntAccumulation(tbxEventPauseCnt);
                                         break;
-                                    case CONST_INT_RETURN_INFO_NUM_EBC:             // "EBC=EBC"          ---EBC
-                                        tbxDeviceID.Text = sapReturnPara[0];
-                                        break;
-                                    case CONST_INT_RETURN_INFO_NUM_FWV:             // "FWV=FWV"          ---FWV
-                                        tbxFWVersion.Text = sapReturnPara[0];
-                                        break;
-                                    case CONST_INT_RETURN_INFO_NUM_TBSPEED:         // "TBSPEED=Para1,Para2"  --TBSPEED
-                                        // The reply lists total first, then current.
-                                        tbxSpeedTotal.Text = sapReturnPara[0];
-                                        tbxSpeedCurrent.Text = sapReturnPara[1];
-                                        break;
-                                    case CONST_INT_RETURN_INFO_NUM_TBCONFIG:        // "TBCONFIG=P1,P2,P3,P4,P5,P6"  ---TBCONFIG
-                                        // TBCONFIG order is direction, mode, auto shutter, degree,
-                                        // pause seconds, repeat times. "TBCONFIG=1,1,1,45,4,8"
-                                        // shows "1(Right)", "1(UnCon)", "1(Enable)", 45, 4 and 8.
-                                        // Codes outside the known set are shown with "(?)".
-                                        if (string.Equals(sapReturnPara[0], RO_STR_CT_PARA_DIR_LEFT))
-                                        {
-                                            tbxDirection.Text = sapReturnPara[0] + "(Left)";
-                                        }
-                                        else if (string.Equals(sapReturnPara[0], RO_STR_CT_PARA_DIR_RIGHT))
-                                        {
-                                            tbxDirection.Text = sapReturnPara[0] + "(Right)";
-                                        }
-                                        else
-                                        {
-                                            tbxDirection.Text = sapReturnPara[0] + "(?)";
-                                        }
+                                    case CONST_INT_RETURN_INFO_NUM_EVENT_END:                       // "CR+EVENT=END"
+                                        vCntAccumulation(tbxEventEndCnt);
 
-                                        if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
-                                        {
-                                            tbxModel.Text = sapReturnPara[1] + "(Con)";
-                                        }
-                                        else if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
-                                        {
-                                            tbxModel.Text = sapReturnPara[1] + "(UnCon)";
-                                        }
-                                        else if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_SWING))
-                                        {
-                                            tbxModel.Text = sapReturnPara[1] + "(Swing)";
-                                        }
-                                        else
-                                        {
-                                            tbxModel.Text = sapReturnPara[1] + "(?)";
-                                        }
+                                        // if auto resend Cmd, need critical wait here
+                                        if (cbxTxSend.Checked)
+                                        {                     // Auto test is running
 
-                                        if (string.Equals(sapReturnPara[2], RO_STR_CT_PARA_BOOL_FALSE))
-                                        {
-                                            tbxShutter.Text = sapReturnPara[2] + "(Disable)";
+                                            if (cbxAuto.Checked)
+                                            {                 // Cmd physically send    
+                                                // The TX thread waits on this flag only while Send
+                                                // runs with Auto and RlatEventEnd checked. The
+                                                // timestamp lets it count the minimum gap from the end
+                                                // event itself rather than from when it noticed the
+                                                // flag.
+                                                if (cbxRelationEventEnd.Checked)
+                                                {             // RelationEvenetEnd
+                                                    iReceivedEventEndMs = Environment.TickCount;      // RX Thread operate   
+                                                    bFlagReceivedEventEnd = true;                     // RX thread lift flag
+                                                }
+                                            }
                                         }
-                                        else if (string.Equals(sapReturnPara[2], RO_STR_CT_PARA_BOOL_TRUE))
-                                        {
-                                            tbxShutter.Text = sapReturnPara[2] + "(Enable)";
-                                        }
-                                        else
-                                        {
-                                            tbxShutter.Text = sapReturnPara[2] + "(?)";
-                                        }
-                                        tbDegree.Text = sapReturnPara[3];
-                                        tbSeconds.Text = sapReturnPara[4];
-                                        tbTimes.Text = sapReturnPara[5];
                                         break;
                                 }
                             }
+                            // 2. fixed return info
+                            else
+                            {
+                                // Entries with a count of 0 skip any check; "CR+OK" leaves "", which
+                                // splits into one empty item and is still counted. Fixed-count replies
+                                // are used only when the item count matches exactly: "TBSPEED=5,3"
+                                // gives 2 items and fills both boxes, while "TBSPEED=5" is ignored.
+                                if (sapReturnPara.Length == saReturnInfo[i].iReturnParaLength)
+                                {
+                                    switch (i)
+                                    {
+                                        case CONST_INT_RETURN_INFO_NUM_ERR:             // "CR+ERR=Para1" --ERR
+                                            vCntAccumulation(tbxCmdErrCnt);
+                                            // CurErr keeps the last error code as text; the tbxCurErr
+                                            // tooltip lists the codes.
+                                            tbxCurErr.Text = sapReturnPara[0];
+                                            break;
+                                        case CONST_INT_RETURN_INFO_NUM_PN:              // "PN=PN"            ---PN
+                                            tbxDeviceName.Text = sapReturnPara[0];
+                                            break;
+                                        case CONST_INT_RETURN_INFO_NUM_EBC:             // "EBC=EBC"          ---EBC
+                                            tbxDeviceID.Text = sapReturnPara[0];
+                                            break;
+                                        case CONST_INT_RETURN_INFO_NUM_FWV:             // "FWV=FWV"          ---FWV
+                                            tbxFWVersion.Text = sapReturnPara[0];
+                                            break;
+                                        case CONST_INT_RETURN_INFO_NUM_TBSPEED:         // "TBSPEED=Para1,Para2"  --TBSPEED
+                                            // The reply lists total first, then current.
+                                            tbxSpeedTotal.Text = sapReturnPara[0];
+                                            tbxSpeedCurrent.Text = sapReturnPara[1];
+                                            break;
+                                        case CONST_INT_RETURN_INFO_NUM_TBCONFIG:        // "TBCONFIG=P1,P2,P3,P4,P5,P6"  ---TBCONFIG
+                                            // TBCONFIG order is direction, mode, auto shutter, degree,
+                                            // pause seconds, repeat times. "TBCONFIG=1,1,1,45,4,8"
+                                            // shows "1(Right)", "1(UnCon)", "1(Enable)", 45, 4 and 8.
+                                            // Codes outside the known set are shown with "(?)".
+                                            if (string.Equals(sapReturnPara[0], RO_STR_CT_PARA_DIR_LEFT))
+                                            {
+                                                tbxDirection.Text = sapReturnPara[0] + "(Left)";
+                                            }
+                                            else if (string.Equals(sapReturnPara[0], RO_STR_CT_PARA_DIR_RIGHT))
+                                            {
+                                                tbxDirection.Text = sapReturnPara[0] + "(Right)";
+                                            }
+                                            else
+                                            {
+                                                tbxDirection.Text = sapReturnPara[0] + "(?)";
+                                            }
+
+                                            if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
+                                            {
+                                                tbxModel.Text = sapReturnPara[1] + "(Con)";
+                                            }
+                                            else if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
+                                            {
+                                                tbxModel.Text = sapReturnPara[1] + "(UnCon)";
+                                            }
+                                            else if (string.Equals(sapReturnPara[1], RO_STR_CT_PARA_TURN_MODE_SWING))
+                                            {
+                                                tbxModel.Text = sapReturnPara[1] + "(Swing)";
+                                            }
+                                            else
+                                            {
+                                                tbxModel.Text = sapReturnPara[1] + "(?)";
+                                            }
+
+                                            if (string.Equals(sapReturnPara[2], RO_STR_CT_PARA_BOOL_FALSE))
+                                            {
+                                                tbxShutter.Text = sapReturnPara[2] + "(Disable)";
+                                            }
+                                            else if (string.Equals(sapReturnPara[2], RO_STR_CT_PARA_BOOL_TRUE))
+                                            {
+                                                tbxShutter.Text = sapReturnPara[2] + "(Enable)";
+                                            }
+                                            else
+                                            {
+                                                tbxShutter.Text = sapReturnPara[2] + "(?)";
+                                            }
+                                            tbDegree.Text = sapReturnPara[3];
+                                            tbSeconds.Text = sapReturnPara[4];
+                                            tbTimes.Text = sapReturnPara[5];
+                                            break;
+                                    }
+                                }
+                            }
                         }
-                    }
+                    });
                 }
             }
             catch (SocketException soe)

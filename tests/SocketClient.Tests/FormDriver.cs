@@ -15,6 +15,11 @@ namespace SocketClient.Tests
     /// </summary>
     internal sealed class FormDriver : IDisposable
     {
+        public static readonly string[] RO_SA_DEVICE_GROUPS =
+        {
+            "grbDeviceInfo", "grbLinkState", "grbDeviceConfigQuery", "grbFeedbackAndEvent", "grbDeviceCtrl", "grbDebug"
+        };
+
         public readonly Form1 Form;
 
         public FormDriver()
@@ -24,9 +29,38 @@ namespace SocketClient.Tests
             Pump(100);
         }
 
+        /// <summary>
+        /// Connects over TCP to 127.0.0.1 at iPort, as a user does: IPv4, IP and Port boxes, Connect.
+        /// </summary>
+        public void ConnectTcp(int iPort)
+        {
+            Get<RadioButton>("rdbIpV4").Checked = true;
+            Get<TextBox>("tbxIp").Text = "127.0.0.1";
+            Get<TextBox>("tbxPort").Text = iPort.ToString();
+            Get<CheckBox>("cbxConnect").Checked = true;
+            Pump(100);
+        }
+
+        /// <summary>
+        /// Types strLine as the TX script and presses Send, which sends it from the caret's line.
+        /// </summary>
+        public void SendScript(string strLine)
+        {
+            RichTextBox rtbTx = Get<RichTextBox>("rtbTx");
+            rtbTx.Text = strLine;
+            rtbTx.SelectionStart = 0;
+            Get<CheckBox>("cbxTxSend").Checked = true;
+            Assert.True(WaitFor(() => !Get<CheckBox>("cbxTxSend").Checked));
+        }
+
         public T Get<T>(string strName) where T : Control
         {
             return (T)Form.Controls.Find(strName, true).Single();
+        }
+
+        public void Click(string strName)
+        {
+            Get<Button>(strName).PerformClick();
         }
 
         public string TextOf(string strName)

@@ -16,11 +16,6 @@ namespace SocketClient.Tests
             "btnSpeedDown", "btnStop", "btnFocus", "btnShutter", "btnFocusShutter"
         };
 
-        private static readonly string[] saDeviceGroups =
-        {
-            "grbDeviceInfo", "grbLinkState", "grbDeviceConfigQuery", "grbFeedbackAndEvent", "grbDeviceCtrl", "grbDebug"
-        };
-
         [Fact]
         public void StartShowsTheGroupsImagesAndIconWithTheDeviceGroupsLocked()
         {
@@ -34,7 +29,7 @@ namespace SocketClient.Tests
                     Assert.Equal(new Size(16, 16), drv.Get<Button>(strName).Image.Size);
                 }
                 Assert.True(drv.Get<GroupBox>("grbDeviceConnect").Enabled);
-                foreach (string strName in saDeviceGroups)
+                foreach (string strName in FormDriver.RO_SA_DEVICE_GROUPS)
                 {
                     Assert.False(drv.Get<GroupBox>(strName).Enabled, strName);
                 }

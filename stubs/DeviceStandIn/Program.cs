@@ -1,0 +1,18 @@
+// Stand-in for the turntable device: starts the plain peer of Device.cs on 127.0.0.1 at the port
+// it is given (default 8181), for runs where no device exists.
+using System;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int iPort = args.Length > 0 ? int.Parse(args[0]) : 8181;
+            Device.ListenTcp(new Device(), iPort);
+            Console.WriteLine("Device stand-in listening on 127.0.0.1:" + iPort);
+            Thread.Sleep(Timeout.Infinite);
+        }
+    }
+}
