@@ -1385,7 +1385,7 @@ namespace SocketClient
                     // critical wait until the RX thread receives the end event
                     while (!bFlagReceivedEventEnd)
                     {
-                        Application.DoEvents();
+                        Thread.Sleep(1);                                // thdTx must not pump; see fvDelayNms
                     }
                     fvDelayNms(iReceivedEventEndMs, nudTimeInterval.Value);
 
@@ -2234,7 +2234,7 @@ namespace SocketClient
 
         /// <summary>
         /// Waits in a loop until dcDelayNms ms have passed since iStarTime, calling
-        /// Application.DoEvents meanwhile. Example: start 1000 with delay 300 returns once
+        /// Application.DoEvents meanwhile on the UI thread. Example: start 1000 with delay 300 returns once
         /// TickCount reaches 1300. A delay of zero or less returns at once.
         /// </summary>
         private void fvDelayNms(int iStarTime, decimal dcDelayNms)
@@ -2247,7 +2247,16 @@ namespace SocketClient
             // TickCount is 49.7 days overflow cycle
             while (Math.Abs(Environment.TickCount - iStarTime) < dcDelayNms)
             {
-                Application.DoEvents();
+                // Only the UI thread pumps: under Mono, DoEvents on thdTx takes the display's
+                // events from the UI thread, which then hangs.
+                if (InvokeRequired)
+                {
+                    Thread.Sleep(1);
+                }
+                else
+                {
+                    Application.DoEvents();
+                }
             }
         }
 

@@ -42,14 +42,22 @@ namespace SocketClient.Tests
         }
 
         /// <summary>
-        /// Types strLine as the TX script and presses Send, which sends it from the caret's line.
+        /// Types strScript as the TX script, puts the caret on its first line and presses Send.
+        /// </summary>
+        public void StartScript(string strScript)
+        {
+            RichTextBox rtbTx = Get<RichTextBox>("rtbTx");
+            rtbTx.Text = strScript;
+            rtbTx.SelectionStart = 0;
+            Get<CheckBox>("cbxTxSend").Checked = true;
+        }
+
+        /// <summary>
+        /// Sends the one line strLine as a TX script and waits until Send comes up again.
         /// </summary>
         public void SendScript(string strLine)
         {
-            RichTextBox rtbTx = Get<RichTextBox>("rtbTx");
-            rtbTx.Text = strLine;
-            rtbTx.SelectionStart = 0;
-            Get<CheckBox>("cbxTxSend").Checked = true;
+            StartScript(strLine);
             Assert.True(WaitFor(() => !Get<CheckBox>("cbxTxSend").Checked));
         }
 
