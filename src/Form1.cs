@@ -2234,8 +2234,8 @@ namespace SocketClient
 
         /// <summary>
         /// Waits in a loop until dcDelayNms ms have passed since iStarTime, calling
-        /// Application.DoEvents meanwhile on the UI thread. Example: start 1000 with delay 300 returns once
-        /// TickCount reaches 1300. A delay of zero or less returns at once.
+        /// Application.DoEvents meanwhile on the UI thread. Example: start 1000 with delay 300
+        /// returns once TickCount reaches 1300. A delay of zero or less returns at once.
         /// </summary>
         private void fvDelayNms(int iStarTime, decimal dcDelayNms)
         {
