@@ -15,11 +15,13 @@ namespace DeviceStandIn
                 SerialLine line = new SerialLine(new Device(), args[1]);
                 Console.WriteLine("Device stand-in on the serial line " + line.ProgramPort);
                 Console.CancelKeyPress += (sender, e) => line.Dispose();
-                Thread.Sleep(Timeout.Infinite);
             }
-            int iPort = args.Length > 0 ? int.Parse(args[0]) : 8181;
-            Device.ListenTcp(new Device(), iPort);
-            Console.WriteLine("Device stand-in listening on 127.0.0.1:" + iPort);
+            else
+            {
+                int iPort = args.Length > 0 ? int.Parse(args[0]) : 8181;
+                Device.ListenTcp(new Device(), iPort);
+                Console.WriteLine("Device stand-in listening on 127.0.0.1:" + iPort);
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -94,15 +94,12 @@ namespace SocketClient.Tests
             using (FormDriver drv = new FormDriver())
             {
                 drv.ConnectTcp(StandIn.CONST_INT_PORT);
-                GroupBox gbxSpeed = drv.Get<GroupBox>("gbxSpeed");
                 drv.Click("btnSpeedUp");
-                gbxSpeed.Capture = true;
-                gbxSpeed.Capture = false;
+                drv.ClickGroup("gbxSpeed");
                 Assert.True(FormDriver.WaitFor(() => drv.TextOf("tbxSpeedCurrent") == "6"));
                 drv.Click("btnSpeedDown");
                 drv.Click("btnSpeedDown");
-                gbxSpeed.Capture = true;
-                gbxSpeed.Capture = false;
+                drv.ClickGroup("gbxSpeed");
                 Assert.True(FormDriver.WaitFor(() => drv.TextOf("tbxSpeedCurrent") == "4"));
 
                 drv.Click("btnSetZero");

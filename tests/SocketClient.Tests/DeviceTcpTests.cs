@@ -105,12 +105,8 @@ namespace SocketClient.Tests
                 drv.Click("btnTurnRight");
                 drv.Click("btnStop");
 
-                GroupBox gbxSpeed = drv.Get<GroupBox>("gbxSpeed");
-                gbxSpeed.Capture = true;
-                gbxSpeed.Capture = false;
-                GroupBox gbxOtherConfig = drv.Get<GroupBox>("gbxOtherConfig");
-                gbxOtherConfig.Capture = true;
-                gbxOtherConfig.Capture = false;
+                drv.ClickGroup("gbxSpeed");
+                drv.ClickGroup("gbxOtherConfig");
 
                 Assert.True(FormDriver.WaitFor(() => drv.TextOf("tbTimes") != ""));
                 Assert.Equal("10", drv.TextOf("tbxSpeedTotal"));

@@ -71,6 +71,16 @@ namespace SocketClient.Tests
             Get<Button>(strName).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks a group box: the mouse is captured on the press and released on the release.
+        /// </summary>
+        public void ClickGroup(string strName)
+        {
+            GroupBox gbx = Get<GroupBox>(strName);
+            gbx.Capture = true;
+            gbx.Capture = false;
+        }
+
         public string TextOf(string strName)
         {
             return Get<Control>(strName).Text;
