@@ -34,7 +34,7 @@ namespace DeviceStandIn
             {
                 Thread.Sleep(50);
             }
-            stream = new FileStream(strDevicePort, FileMode.Open, FileAccess.ReadWrite);
+            stream = new FileStream(strDevicePort, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1); // a buffered one sends back what it read
             Thread thdServe = new Thread(() => dev.Serve(stream));
             thdServe.IsBackground = true;
             thdServe.Start();

@@ -25,6 +25,8 @@ namespace SocketClient.Tests
 
                 drv.Click("btnDeviceName");
                 Assert.True(FormDriver.WaitFor(() => drv.TextOf("tbxDeviceName") == "TB-STANDIN"));
+                Assert.Contains("PN=TB-STANDIN;", drv.TextOf("rtbRx"));
+                Assert.DoesNotContain("CT+GETPN", drv.TextOf("rtbRx"));
 
                 drv.Get<CheckBox>("cbxConnect").Checked = false;
                 Assert.False(drv.Get<GroupBox>("grbDeviceInfo").Enabled);
