@@ -53,16 +53,9 @@ namespace DeviceStandIn
         private bool bAck = true;
         private bool bEvent = true;
         private bool bHeartBeat = true;
-        private bool bIrDisable;
-        private bool bSpkMute;
-        private bool bFocus;
-        private bool bShutter;
         private int iSpeedTotal = 10;
         private int iSpeedCurrent = 5;
         private string[] saConfig = { "0", "1", "1", "45", "4", "8" };          // dir, mode, shutter, degree, pause, times
-        private string[] saSavedConfig;
-        private double dPosition;                                               // degrees turned, right positive
-        private double dZero;
         private int iHeardMs;                                                   // when the program's last "#" or "###" came
         private int iCurrentRun;                                                // id of the turn in progress, 0 when none
         private int iLastRun;
@@ -255,27 +248,8 @@ namespace DeviceStandIn
                 case "CT+HEARTBEAT":
                     bHeartBeat = bOn;
                     break;
-                case "CT+IRDISABLE":
-                    bIrDisable = bOn;
-                    break;
-                case "CT+SPKMUTE":
-                    bSpkMute = bOn;
-                    break;
-                case "CT+SAVECONF":
-                    saSavedConfig = (string[])saConfig.Clone();
-                    break;
-                case "CT+CAMERACTRL":
-                    bFocus = bOn;
-                    bShutter = saPara[1] == "1";
-                    break;
                 case "CT+CHANGESPEED":
                     iSpeedCurrent = bOn ? Math.Min(iSpeedTotal, iSpeedCurrent + 1) : Math.Max(1, iSpeedCurrent - 1);
-                    break;
-                case "CT+SETZERO":
-                    dZero = dPosition;
-                    break;
-                case "CT+TOZERO":
-                    dPosition = dZero;
                     break;
                 case "CT+SETSTOP":
                     vEnd(iCurrentRun);
@@ -318,7 +292,6 @@ namespace DeviceStandIn
         /// </summary>
         private void vRun(int iRun)
         {
-            double dSign = saConfig[0] == "1" ? 1 : -1;
             double dDegree = double.Parse(saConfig[3], CultureInfo.InvariantCulture);
             int iPauseMs = (int)(double.Parse(saConfig[4], CultureInfo.InvariantCulture) * 1000);
             int iTimes = (int)double.Parse(saConfig[5], CultureInfo.InvariantCulture);
@@ -326,7 +299,7 @@ namespace DeviceStandIn
             {
                 if (saConfig[1] == "1")
                 {
-                    if (!bTurn(iRun, dSign * dDegree))
+                    if (!bTurn(iRun, dDegree))
                     {
                         return;
                     }
@@ -338,12 +311,12 @@ namespace DeviceStandIn
                 }
                 else if (saConfig[1] == "2")
                 {
-                    if (!bTurn(iRun, dSign * dDegree) || !bTurn(iRun, -dSign * dDegree))
+                    if (!bTurn(iRun, dDegree) || !bTurn(iRun, dDegree))
                     {
                         return;
                     }
                 }
-                else if (!bTurn(iRun, dSign * CONST_INT_CONTINUE_STEP_DEGREE))
+                else if (!bTurn(iRun, CONST_INT_CONTINUE_STEP_DEGREE))
                 {
                     return;
                 }
@@ -351,15 +324,10 @@ namespace DeviceStandIn
             vEnd(iRun);
         }
 
-        private bool bTurn(int iRun, double dDelta)
+        private bool bTurn(int iRun, double dDegree)
         {
-            double dSeconds = Math.Abs(dDelta) / (iSpeedCurrent * CONST_DBL_DEGREE_PER_SEC_PER_GRADE);
-            if (!bWait(iRun, (int)(dSeconds * 1000)))
-            {
-                return false;
-            }
-            dPosition += dDelta;
-            return true;
+            double dSeconds = dDegree / (iSpeedCurrent * CONST_DBL_DEGREE_PER_SEC_PER_GRADE);
+            return bWait(iRun, (int)(dSeconds * 1000));
         }
 
         private bool bWait(int iRun, int iMs)
