@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.IO;
+using System.Globalization;
 
 using Microsoft.Win32;
 using System.IO.Ports;
@@ -778,6 +779,7 @@ namespace SocketClient
                 catch (SocketException ex)
                 {
                     // Connect failed
+                    client.Close();
                     MessageBox.Show("Connect Error: " + ex.Message);
                     // Unchecking here re-enters cbxConnect_CheckedChanged. Its disconnect branch
                     // resets bIsConnected, the controls and the link arrows.
@@ -833,8 +835,15 @@ namespace SocketClient
                     client.Shutdown(SocketShutdown.Both);           // dishalf connect
                     client.Close();
                 }
+                else if (thdRx != null)
+                {
+                    // The device dropped the link: the receive thread still polls the socket.
+                    thdRx.Abort();
+                    client.Close();
+                }
 
                 bIsConnected = false;
+                StartOrStopTimer();
 
                 // if timeArrived and Tx thread send, finish the task test
                 cbxTxSend.Checked = false;
@@ -920,6 +929,7 @@ namespace SocketClient
                 }
 
                 bIsConnected = false;
+                StartOrStopTimer();
 
                 cbxTxSend.Checked = false;
 
@@ -1063,15 +1073,15 @@ namespace SocketClient
                     if (rdbIpV4.Checked == true)
                     {
                         //从网络流中读取数据并将其存储到字节数组中
-                        iCommandLength = client.Available;
-                        // Reads only the bytes already pending, so the call does not wait for
-                        // more; the loop polls instead.
+                        iCommandLength = Math.Min(client.Available, baCommandRx.Length);
+                        // Reads only the bytes already pending, at most a buffer's worth, so the
+                        // call does not wait for more; the loop polls instead.
                         client.Receive(baCommandRx, 0, iCommandLength, SocketFlags.None);
                     }
                     else
                     {
                         //从串口中读取数据并未其存储到字节数组中
-                        iCommandLength = serialPort1.BytesToRead;
+                        iCommandLength = Math.Min(serialPort1.BytesToRead, baCommandRx.Length);
                         serialPort1.Read(baCommandRx, 0, iCommandLength);
                     }
 
@@ -1763,8 +1773,12 @@ namespace SocketClient
         private void vCommandSendNetPort(string str)
         {
             // ASCII encoding sends any non-ASCII character as '?'.
-            baCommandTx = Encoding.ASCII.GetBytes(str);
-            client.Send(baCommandTx, baCommandTx.Length, SocketFlags.None);
+            // thdTx and the UI thread both send, and share baCommandTx.
+            lock (client)
+            {
+                baCommandTx = Encoding.ASCII.GetBytes(str);
+                client.Send(baCommandTx, baCommandTx.Length, SocketFlags.None);
+            }
         }
 
         private void vCommandSendSerialPort(string str)
@@ -2775,7 +2789,8 @@ namespace SocketClient
             }
 
             float temp;
-            if (!float.TryParse(cbxDegree.Text, out temp))
+            // Read the same in every locale: a comma would split the START parameters.
+            if (!float.TryParse(cbxDegree.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temp))
             {
                 // Setting Text raises TextChanged again, so a bad entry is cut from the end one
                 // character at a time until it parses or is empty. Example: "1a2" becomes "1a",
@@ -2829,7 +2844,7 @@ namespace SocketClient
                 // Circles; 1 circle = 360 Degree
                 if (temp > 0)
                 {
-                    cbxDegree.Text =  (360 / temp).ToString();
+                    cbxDegree.Text =  (360 / temp).ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -2930,6 +2945,7 @@ namespace SocketClient
                     {
                         cbxCom.SelectedIndex = 0;
                     }
+                    RegKey.Close();
                 }
 
             }

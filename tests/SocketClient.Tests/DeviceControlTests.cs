@@ -60,6 +60,30 @@ namespace SocketClient.Tests
         }
 
         [Fact]
+        public void AFractionalDegreeGoesOutWithAPointUnderACommaLocale()
+        {
+            CultureInfo ciSaved = CultureInfo.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (new StandIn())
+                using (FormDriver drv = new FormDriver())
+                {
+                    drv.ConnectTcp(StandIn.CONST_INT_PORT);
+                    drv.Get<ComboBox>("cbxDegree").Text = "22,5";
+                    Assert.Equal("22", drv.TextOf("cbxDegree"));
+                    drv.Get<ComboBox>("cbxCircles").Text = "16";
+                    drv.Click("btnTurnRight");
+                    Assert.StartsWith("CT+START(1,1,1,22.5,", LastTxLine(drv));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = ciSaved;
+            }
+        }
+
+        [Fact]
         public void EachShortcutKeyFillsModelSelectFromItsLabelAndStarts()
         {
             using (new StandIn())

@@ -31,6 +31,10 @@ namespace SocketClient.Tests
                 Assert.False(drv.Get<TextBox>("tbxIp").ReadOnly);
                 Assert.True(drv.Get<RadioButton>("rdbCom").Enabled);
                 Assert.Equal("- - - X - - >", drv.TextOf("lblLocal2Remote"));
+
+                // Past the 5 s a running heartbeat timer takes to call the link lost.
+                FormDriver.Pump(6500);
+                Assert.Equal("- - - X - - >", drv.TextOf("lblLocal2Remote"));
             }
         }
 
@@ -92,6 +96,24 @@ namespace SocketClient.Tests
                 Assert.Equal("TB-STANDIN", drv.TextOf("tbxDeviceName"));
                 Assert.Equal("SN0000000001", drv.TextOf("tbxDeviceID"));
                 Assert.Equal("V1.0", drv.TextOf("tbxFWVersion"));
+            }
+        }
+
+        [Fact]
+        public void RepliesPiledUpPastTheReadBufferAreAllRead()
+        {
+            using (new StandIn())
+            using (FormDriver drv = new FormDriver())
+            {
+                drv.ConnectTcp(StandIn.CONST_INT_PORT);
+                // Nothing is pumped between the clicks, so the 60 replies of 24 bytes wait unread.
+                for (int i = 0; i < 60; i++)
+                {
+                    drv.Click("btnDeviceName");
+                }
+                System.Threading.Thread.Sleep(500);
+                Assert.True(FormDriver.WaitFor(() => drv.TextOf("tbxCmdOkCnt") == "60"));
+                Assert.Equal("TB-STANDIN", drv.TextOf("tbxDeviceName"));
             }
         }
 
