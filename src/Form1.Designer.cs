@@ -537,7 +537,7 @@ namespace SocketClient
             this.cbxRelationEventEnd.TabIndex = 15;
             this.cbxRelationEventEnd.Text = "RlatEventEnd";
             this.cbxRelationEventEnd.UseVisualStyleBackColor = true;
-            this.cbxRelationEventEnd.CheckedChanged += new System.EventHandler(this.cbxRelationEventStop_CheckedChanged);
+            this.cbxRelationEventEnd.CheckedChanged += new System.EventHandler(this.cbxRelationEventEnd_CheckedChanged);
             // 
             // btnTxClear
             // 

@@ -859,7 +859,7 @@ namespace SocketClient
         /// <summary>
         /// Processing the connect setting
         /// </summary>
-        private void cbxConnectSerialPort()
+        private void pvConnectSerialPort()
         {
             if (cbxConnect.Checked)
             {
@@ -954,7 +954,7 @@ namespace SocketClient
             }
             else
             {
-                cbxConnectSerialPort();
+                pvConnectSerialPort();
             }
 
             // Return are clear
@@ -2608,7 +2608,7 @@ namespace SocketClient
             CheckBox_SetColor(chbAutoShutter);
         }
 
-        private void rdbModelSeltctCheckedChanged()
+        private void rdbModelSelectCheckedChanged()
         {
             // Continue mode sends zeros for these fields, so they are disabled then.
             if (rdbIntermittent.Checked || rdbSwing.Checked)
@@ -2647,17 +2647,17 @@ namespace SocketClient
 
         private void rdbIntermittent_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         private void rdbContinue_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         private void rdbSwing_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         /// <summary>
@@ -2705,7 +2705,7 @@ namespace SocketClient
             }
         }
 
-        private void cbxRelationEventStop_CheckedChanged(object sender, EventArgs e)
+        private void cbxRelationEventEnd_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox_SetColor(cbxRelationEventEnd);
         }
