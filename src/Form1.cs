@@ -224,7 +224,7 @@ namespace SocketClient
         private readonly string RO_STR_CT_NAME_ACK = "CT+ACK";                // Turntable config name: Feedback
         private readonly string RO_STR_CT_NAME_EVENT = "CT+EVENT";              // Turntable config name: Event
         private readonly string RO_STR_CT_NAME_HEARTBEAT = "CT+HEARTBEAT";          // Turntable config name: Link detect
-        private readonly string RO_STR_CT_NAME_IRDISNABLE = "CT+IRDISABLE";          // Turntable config name: IR control
+        private readonly string RO_STR_CT_NAME_IRDISABLE = "CT+IRDISABLE";           // Turntable config name: IR control
         private readonly string RO_STR_CT_NAME_SPKMUTE = "CT+SPKMUTE";             // Turntable config name: Speaker control
         private readonly string RO_STR_CT_NAME_SAVECONF = "CT+SAVECONF";            // Turntable config name: Save
         private readonly string RO_STR_CT_NAME_SETSTOP = "CT+SETSTOP";             // Turntable config name: Setcurrentstop as zero
@@ -1827,15 +1827,15 @@ namespace SocketClient
         /// <summary>
         /// TextBox show send and receive info
         /// </summary>
-        private void vRefreshDebugWindow(string str, bool weatherShow, bool weatherCnt)
+        private void vRefreshDebugWindow(string str, bool whetherShow, bool whetherCnt)
         {
-            // Appends str as a new line in rtbTx when weatherShow is set, and bumps CmdSendCnt
-            // when weatherCnt is set; an empty string does neither. Appending also enables Send
+            // Appends str as a new line in rtbTx when whetherShow is set, and bumps CmdSendCnt
+            // when whetherCnt is set; an empty string does neither. Appending also enables Send
             // through rtbTx_TextChanged.
             if (str == "")
                 return;
             
-            if (weatherShow)
+            if (whetherShow)
             {
                 if (rtbTx.Text != "")
                 {
@@ -1851,7 +1851,7 @@ namespace SocketClient
                 rtbTx.ScrollToCaret();                        //滚动到光标处
             }
 
-            if (weatherCnt)
+            if (whetherCnt)
             {
                 vCntAccumulation(tbxCmdCnt);                    //Tx count
             }
@@ -1927,7 +1927,7 @@ namespace SocketClient
                 sCommandTx = sCommandTx.Remove(0);
             }
 
-            sCommandTx += RO_STR_CT_NAME_IRDISNABLE;
+            sCommandTx += RO_STR_CT_NAME_IRDISABLE;
             sCommandTx += RO_STR_CT_COMP_BRACKET_LEFT;
 
             // Not inverted: checked sends CT+IRDISABLE(1);.
@@ -2247,11 +2247,11 @@ namespace SocketClient
         }
 
         /// <summary>
-        /// Waits in a loop until dcDelayNms ms have passed since iStarTime, calling
+        /// Waits in a loop until dcDelayNms ms have passed since iStartTime, calling
         /// Application.DoEvents meanwhile on the UI thread. Example: start 1000 with delay 300
         /// returns once TickCount reaches 1300. A delay of zero or less returns at once.
         /// </summary>
-        private void fvDelayNms(int iStarTime, decimal dcDelayNms)
+        private void fvDelayNms(int iStartTime, decimal dcDelayNms)
         {
             if (dcDelayNms <= 0)
             {
@@ -2259,7 +2259,7 @@ namespace SocketClient
             }
 
             // TickCount is 49.7 days overflow cycle
-            while (Math.Abs(Environment.TickCount - iStarTime) < dcDelayNms)
+            while (Math.Abs(Environment.TickCount - iStartTime) < dcDelayNms)
             {
                 // Only the UI thread pumps: under Mono, DoEvents on thdTx takes the display's
                 // events from the UI thread, which then hangs.
