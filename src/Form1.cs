@@ -383,7 +383,7 @@ namespace SocketClient
             cbxTimes.Items.Add("90");
             cbxTimes.SelectedIndex = 2;                                   // indrement 8 start
 
-            nudTimeInterval.Value = (decimal)RO_UINT_CMD_MIN_INTERVAL_MS;
+            nudTimeInterval.Value = RO_UINT_CMD_MIN_INTERVAL_MS;
             chbAutoShutter.Checked = true;
 
             CheckBox_SetColor(chbAutoShutter);
@@ -3035,9 +3035,9 @@ Do you want to open it?";
             rdbIntermittent.Checked = true;
 
             //Degree : 1 circle = Circles
-            cbxDegree.Text = ((float)(360 / uiCbxCirclesValue)).ToString();
+            cbxDegree.Text = (360 / uiCbxCirclesValue).ToString();
 
-            // The Degree line above divides in uint before the cast, so 16 gives 22, and Circles
+            // The Degree line above divides in uint, so 16 gives 22, and Circles
             // briefly becomes 360 / 22 ≈ 16.36. Setting Circles afterwards runs
             // cbxCircles_TextChanged, which writes 360 / 16 = 22.5 back to Degree. This order is
             // what leaves the exact angle in place.
