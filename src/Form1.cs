@@ -144,9 +144,9 @@ namespace SocketClient
         private readonly stLinkDetect[] saLinkDetect = { 
             // CONST_UINT_LINK_DETECT_NO_CONNECT
             new stLinkDetect("- - - X - - >", "< - - X - - -", Color.Black, Color.Black, CONST_STR_LINK_DETECT_NO),
-            // CONST_UINT_LINK_DETECT_CONNECT_NO_DECECT
+            // CONST_UINT_LINK_DETECT_CONNECT_NO_DETECT
             new stLinkDetect("- - - ? - - >", "< - - ? - - -", Color.Black, Color.Black, CONST_STR_LINK_DETECT_NO),
-            // CONST_UINT_LINK_DETECT_CONNECT_LOCAL_FAIL
+            // CONST_UINT_LINK_DETECT_CONNECT_DETECT_LOCAL_FAIL
             new stLinkDetect("- - - ? - - >", "< - - X - - -", Color.Black, Color.Red, CONST_STR_LINK_DETECT_LOST),
             // CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL
             new stLinkDetect("- - - - - - >", "< - - - - - -", Color.Blue, Color.Blue, CONST_STR_LINK_DETECT_NOMAL),
